@@ -19,7 +19,7 @@ namespace memorybomb.Tests
     sealed class Child : IDisposable
     {
         // Offsets of the context menu's items below the point where it is opened.
-        public const int NextLevelItem = 13, TopItem = 43, SavePositionItem = 66, EnableWarningItem = 89, ResetItem = 112, ExitItem = 142;
+        public const int NextLevelItem = 13, SavePositionItem = 66, EnableWarningItem = 89, ResetItem = 112, ExitItem = 142;
 
         public readonly Process Process;
         public readonly string Window;
