@@ -158,7 +158,7 @@ namespace memorybomb
         public void getAvailableRAM()
         {
             ComputerInfo ci = new ComputerInfo();
-            totalRamMB = float.Parse((ci.TotalPhysicalMemory / 1024 / 1024).ToString());
+            totalRamMB = ci.TotalPhysicalMemory / 1024 / 1024;
             lbTotalRam.Text = "Total RAM: " + totalRamMB.ToString("n0") + " MB";
         }
 
