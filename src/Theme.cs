@@ -141,12 +141,12 @@ namespace memorybomb
         {
             try
             {
-                foreach (Control control2 in control.Controls)
+                foreach (Control control1 in control.Controls)
                 {
-                    control2.MouseEnter += new EventHandler(Item_MouseEnter);
-                    if (control2 is GroupBox)
+                    control1.MouseEnter += new EventHandler(Item_MouseEnter);
+                    if (control1 is GroupBox)
                     {
-                        groupBoxes.Add((GroupBox)control2);
+                        groupBoxes.Add((GroupBox)control1);
                     }
                 }
             }
@@ -160,7 +160,7 @@ namespace memorybomb
         {
             try
             {
-                Form form = ((System.Windows.Forms.Control)sender).FindForm();
+                Form form = ((Control)sender).FindForm();
                 List<GroupBox> groupBoxes = (List<GroupBox>)form.Tag;
                 if (!groupBoxes.Any()) return;
                 Color color = form.BackColor;
